@@ -2,13 +2,11 @@ using System.Data;
 using System.Timers;
 using System.Windows.Forms;
 
-using ZnCommon.Ax;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
 using ZnCommon.MyControl;
 using System.Data.SqlClient;
 using ZnServer;
-using ZnCommon.Dal;
 using System.Data.OleDb;
 using System.Security.Permissions;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 using ZnCommon.ZnClass;
 using ZnDatabaseConnection;
@@ -66,11 +67,30 @@ namespace ZnServer
             {
                 // The crash report holds the time, exception type, message and stack trace. It is
                 // mailed before the exit.
-                string header = "程序异常：" + DateTime.Now.ToString() + "\r\n";
-                string report = string.Format(header + "异常类型：{0}\r\n异常消息：{1}\r\n异常信息：{2}\r\n", ex.GetType().Name, ex.Message, ex.StackTrace);
-                ZnGeneral.MailBug(report);
+                ZnGeneral.MailBug(BugReport(ex));
                 ZnGeneral.SysExit("程序异常退出");
             }
+        }
+
+        static string BugReport(Exception ex)
+        {
+            string header = "程序异常：" + DateTime.Now.ToString() + "\r\n";
+            string report = string.Format(header + "异常类型：{0}\r\n异常消息：{1}\r\n异常信息：{2}\r\n", ex.GetType().Name, ex.Message, ex.StackTrace);
+            return report;
+        }
+
+        /// <summary>
+        /// A UI-thread exception is mailed and shown, and the program goes on.
+        /// </summary>
+        static void ApplicationThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            ZnGeneral.MailBug(BugReport(e.Exception));
+            ZnGeneral.JbMess(e.Exception.Message);
+        }
+
+        static void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        {
+            ZnGeneral.MailBug(BugReport((Exception)e.ExceptionObject));
         }
 
         static Program()

@@ -10,5 +10,10 @@ namespace ZnServer.Properties
             obvozo.Startup();
             InitializeStatics();
         }
+
+        private static void InitializeStatics()
+        {
+            defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        }
     }
 }

@@ -1,0 +1,10 @@
+namespace ZnCommon.ZnClass
+{
+    /// <summary>
+    /// The answer of the server activation check.
+    /// </summary>
+    public class ZnZcInfo
+    {
+        public bool _isTrue;
+    }
+}
