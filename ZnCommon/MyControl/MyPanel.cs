@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZnCommon.MyControl
+{
+    public class MyPanel : Panel
+    {
+    }
+}
