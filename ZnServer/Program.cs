@@ -16,7 +16,7 @@ namespace ZnServer
             try
             {
                 // Runs first in the try block, ahead of any database or server check.
-                ZnPublibClbss.SetStringMess("/0uZ85asPDMjUwtAmkO5W7OrCI9JEijn6dVlaP0UCvuXzTxddjWvew==");
+                ZnPublicClass.SetStringMess("/0uZ85asPDMjUwtAmkO5W7OrCI9JEijn6dVlaP0UCvuXzTxddjWvew==");
                 // Routes UI-thread exceptions to ApplicationThreadException instead of the default
                 // dialog. The handler is attached before any form is created.
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);

@@ -1,6 +1,6 @@
 namespace ZnCommon.ZnClass
 {
-    public static class ZnPublibClbss
+    public static class ZnPublicClass
     {
         /// <summary>
         /// Hidden text, kept as it is given; nothing here decodes it.
