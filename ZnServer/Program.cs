@@ -74,9 +74,7 @@ namespace ZnServer
 
         static string BugReport(Exception ex)
         {
-            string header = "程序异常：" + DateTime.Now.ToString() + "\r\n";
-            string report = string.Format(header + "异常类型：{0}\r\n异常消息：{1}\r\n异常信息：{2}\r\n", ex.GetType().Name, ex.Message, ex.StackTrace);
-            return report;
+            return string.Format("程序异常：{0}\r\n异常类型：{1}\r\n异常消息：{2}\r\n异常信息：{3}\r\n", DateTime.Now, ex.GetType().Name, ex.Message, ex.StackTrace);
         }
 
         /// <summary>
