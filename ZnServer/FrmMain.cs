@@ -42,12 +42,12 @@ namespace ZnServer
         private ToolStripStatusLabel toolStripStatusLabel1;
         private ToolStripStatusLabel toolStripStatusLabel2;
         private ToolStripMenuItem toolStripMenuItem8;
+        public static string _strRjTime { get; set; }
+
         /// <summary>
         /// The static constructor runs the protection runtime before any member of the form is
         /// used.
         /// </summary>
-        public static string _strRjTime { get; set; }
-
         static FrmMain()
         {
             obvozo.Startup();
