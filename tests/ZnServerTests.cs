@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -28,7 +29,7 @@ namespace Tests
         [Fact]
         public void ActivationCheckRefusesAndTellsTheUser()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 18601);
+            var listener = new TcpListener(IPAddress.Loopback, int.Parse(ConfigurationManager.AppSettings["JhPort"]));
             var asked = Serve(listener, (reader, writer) =>
             {
                 string name = reader.ReadLine();
@@ -48,7 +49,7 @@ namespace Tests
         [Fact]
         public void CrashReportReachesTheMailServerAndNoServerIsPassedOver()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 2526);
+            var listener = new TcpListener(IPAddress.Loopback, int.Parse(ConfigurationManager.AppSettings["MailPort"]));
             var mail = Serve(listener, (reader, writer) =>
             {
                 var body = new StringBuilder();
